@@ -82,9 +82,9 @@ namespace MELDADEX.APP.ReportViewer.Shared
                 case "Pdf":
                     break;
             }
-            // Only the HTML filter receives these settings; the PDF branch exports with a freshly
-            // constructed filter.
+            // Both filters export only the chosen pages.
             htmlExportFilter.PagesRange = this.txtPagesNumber.Text;
+            pdfExportFilter.PagesRange = this.txtPagesNumber.Text;
 
             if (this.chkTextOnly.Checked)
                 htmlExportFilter.TextObjectOnly = true;
