@@ -18,7 +18,7 @@ namespace ReportViewer.Shared.Tests
     {
         private static readonly string HtmlFile = Path.Combine(Path.GetTempPath(), "export.html");
 
-        private static frmMailExport ShowDialog()
+        private static frmMailExport OpenDialog()
         {
             File.Delete(HtmlFile);
             foreach (var picture in Directory.GetFiles(Path.GetTempPath(), "export_*"))
@@ -49,7 +49,7 @@ namespace ReportViewer.Shared.Tests
         [Fact]
         public void PagesFillsAndEnablesThePageBoxAndAllClearsAndDisablesIt()
         {
-            using (var dialog = ShowDialog())
+            using (var dialog = OpenDialog())
             {
                 var pageBox = dialog.Controls["txtPagesNumber"];
                 ((RadioButton)dialog.Controls["radioPages"]).PerformClick();
@@ -64,7 +64,7 @@ namespace ReportViewer.Shared.Tests
         [Fact]
         public void OkWithAnImageFormatWritesTheChosenPagesAsHtmlWithPicturesBesideIt()
         {
-            using (var dialog = ShowDialog())
+            using (var dialog = OpenDialog())
             {
                 Choose(dialog, "1,3", "Jpeg", "Readable", false);
                 Assert.Equal(HtmlFile, dialog.ExportFileName);
@@ -83,7 +83,7 @@ namespace ReportViewer.Shared.Tests
         [Fact]
         public void OkWithTextOnlyAndCompactWritesAllPagesWithoutPicturesOrLineBreaks()
         {
-            using (var dialog = ShowDialog())
+            using (var dialog = OpenDialog())
             {
                 Choose(dialog, "", "Gif", "Compact", true);
                 string html = File.ReadAllText(dialog.ExportFileName);
@@ -97,7 +97,7 @@ namespace ReportViewer.Shared.Tests
         [Fact]
         public void OkWithPdfWritesOnlyTheChosenPagesToAPdfNamedAfterTheTitle()
         {
-            using (var dialog = ShowDialog())
+            using (var dialog = OpenDialog())
             {
                 Choose(dialog, "2", "Pdf", "Compact", false);
                 Assert.Equal(Path.Combine(Path.GetTempPath(), "Tested report.pdf"), dialog.ExportFileName);
@@ -110,7 +110,7 @@ namespace ReportViewer.Shared.Tests
         [Fact]
         public void CancelClosesWithCancelAndExportsNothing()
         {
-            var dialog = ShowDialog();
+            var dialog = OpenDialog();
             ((Button)dialog.Controls["btnCancel"]).PerformClick();
             Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
             Assert.True(dialog.IsDisposed);
