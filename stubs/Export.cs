@@ -62,7 +62,8 @@ namespace PerpetuumSoft.Reporting.Export.Html
         public void Export(Document document, string fileName, bool showDialog)
         {
             var html = new StringBuilder();
-            void Line(string element) => html.Append(element).Append(this.Formatting == Formatting.Readable ? Environment.NewLine : "");
+            string lineBreak = this.Formatting == Formatting.Readable ? Environment.NewLine : "";
+            void Line(string element) => html.Append(element).Append(lineBreak);
             var imageFormat = new[] { ImageFormat.Gif, ImageFormat.Jpeg, ImageFormat.Png }[(int)this.ImagesFormat];
             int pictures = 0;
             Line("<html><body>");
