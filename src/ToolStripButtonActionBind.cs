@@ -46,7 +46,7 @@ namespace MELDADEX.APP.ReportViewer.Shared
                 // call.
                 ts.SharedProps.ToolTipText = Action.ToolTip;
                 if (Action.ShowTextInToolBar)
-                    ts.SharedProps.ToolTipText = Action.ToolTip;
+                    ts.SharedProps.Caption = Action.Text;
                 if (Action.Shortcut != System.Windows.Forms.Keys.None)
                 {
                     SharedProps ctlProps = ts.SharedProps;

@@ -87,15 +87,19 @@ namespace MELDADEX.APP.ReportViewer.Shared
             pdfExportFilter.PagesRange = this.txtPagesNumber.Text;
 
             if (this.chkTextOnly.Checked)
+            {
                 htmlExportFilter.TextObjectOnly = true;
+                pdfExportFilter.TextObjectOnly = true;
+            }
 
             // Index 3 is "Pdf" in the designer's item order, so reordering the items changes which
             // choice exports PDF.
             if (this.cmbImagesFormat.SelectedIndex == 3)
             {
-                // The PDF takes the document title as its name, while HTML always goes to
-                // export.html and replaces the previous export.
-                fileName = Path.Combine(Path.GetTempPath(), Reportsrc.Document.Title + ".pdf");
+                // The PDF takes the document title as its name, with "_" for each character that a
+                // file name can't hold, while HTML always goes to export.html and replaces the
+                // previous export.
+                fileName = Path.Combine(Path.GetTempPath(), string.Join("_", (Reportsrc.Document.Title + ".pdf").Split(Path.GetInvalidFileNameChars())));
                 pdfExportFilter.Export(Reportsrc.Document, fileName, false);
             }
             else

@@ -20,6 +20,9 @@ namespace PerpetuumSoft.Reporting.Export
         /// <summary>Empty for all pages, else page numbers and ranges such as "1,3,5-12".</summary>
         public string PagesRange { get; set; }
 
+        /// <summary>True to leave the pictures out and export the texts alone.</summary>
+        public bool TextObjectOnly { get; set; }
+
         /// <summary>The chosen pages in document order; numbers that the document lacks are skipped.</summary>
         protected IEnumerable<object[]> SelectPages(Document document)
         {
@@ -55,8 +58,6 @@ namespace PerpetuumSoft.Reporting.Export.Html
         public Formatting Formatting { get; set; }
 
         public ImagesFormat ImagesFormat { get; set; }
-
-        public bool TextObjectOnly { get; set; }
 
         /// <summary>Writes the title and the chosen pages; pictures are saved beside the file.</summary>
         public void Export(Document document, string fileName, bool showDialog)
@@ -102,7 +103,7 @@ namespace PerpetuumSoft.Reporting.Export.Pdf
             GlobalFontSettings.FontResolver = new DejaVuFontResolver();
         }
 
-        /// <summary>Writes one PDF page for each chosen page, with its texts and pictures.</summary>
+        /// <summary>Writes one PDF page for each chosen page, with its texts and, unless TextObjectOnly, its pictures.</summary>
         public void Export(Document document, string fileName, bool showDialog)
         {
             var pdf = new PdfDocument();
@@ -121,7 +122,7 @@ namespace PerpetuumSoft.Reporting.Export.Pdf
                             graphics.DrawString(item.ToString(), font, XBrushes.Black, 40, top + 12);
                             top += 20;
                         }
-                        else
+                        else if (!this.TextObjectOnly)
                         {
                             var stream = new MemoryStream();
                             picture.Save(stream, ImageFormat.Png);

@@ -54,6 +54,12 @@ namespace Infragistics.Win.UltraWinToolbars
             set { this.item.Enabled = value; }
         }
 
+        public string Caption
+        {
+            get { return this.item.Text; }
+            set { this.item.Text = value; }
+        }
+
         public string ToolTipText
         {
             get { return this.item.ToolTipText; }

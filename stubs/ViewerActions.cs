@@ -12,6 +12,8 @@ namespace PerpetuumSoft.Reporting.Windows.Forms
 
         public bool Enabled { get; set; } = true;
 
+        public string Text { get; set; }
+
         public string ToolTip { get; set; }
 
         public bool ShowTextInToolBar { get; set; }

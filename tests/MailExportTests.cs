@@ -95,15 +95,17 @@ namespace ReportViewer.Shared.Tests
         }
 
         [Fact]
-        public void OkWithPdfWritesOnlyTheChosenPagesToAPdfNamedAfterTheTitle()
+        public void OkWithPdfAndTextOnlyWritesOnlyTheChosenPagesTextsToAPdfNamedAfterTheTitle()
         {
             using (var dialog = OpenDialog())
             {
-                Choose(dialog, "2", "Pdf", "Compact", false);
+                Choose(dialog, "2", "Pdf", "Compact", true);
                 Assert.Equal(Path.Combine(Path.GetTempPath(), "Tested report.pdf"), dialog.ExportFileName);
                 var pages = PdfReader.Open(dialog.ExportFileName, PdfDocumentOpenMode.Import).Pages;
                 Assert.Equal(1, pages.Count);
-                Assert.Contains("(Text <2>)", Encoding.ASCII.GetString(pages[0].Contents.Elements.GetDictionary(0).Stream.UnfilteredValue));
+                string contents = Encoding.ASCII.GetString(pages[0].Contents.Elements.GetDictionary(0).Stream.UnfilteredValue);
+                Assert.Contains("(Text <2>)", contents);
+                Assert.DoesNotContain(" Do", contents);
             }
         }
 
