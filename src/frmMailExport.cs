@@ -67,7 +67,7 @@ namespace MELDADEX.APP.ReportViewer.Shared
             string fileName = "";
             var htmlExportFilter = new HtmlExportFilter();
             var pdfExportFilter = new PdfExportFilter();
-            htmlExportFilter.Formatting = this.cmbFormatting.Text == "Readable" ? htmlExportFilter.Formatting = Formatting.Readable : Formatting.Compact;
+            htmlExportFilter.Formatting = this.cmbFormatting.Text == "Readable" ? Formatting.Readable : Formatting.Compact;
             switch (this.cmbImagesFormat.Text)
             {
                 case "Jpeg":
