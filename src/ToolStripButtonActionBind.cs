@@ -49,9 +49,8 @@ namespace MELDADEX.APP.ReportViewer.Shared
                     ts.SharedProps.Caption = Action.Text;
                 if (Action.Shortcut != System.Windows.Forms.Keys.None)
                 {
-                    SharedProps ctlProps = ts.SharedProps;
                     // Keys prints as flag names, e.g. Control|P appends " P, Control".
-                    ctlProps.ToolTipText = ctlProps.ToolTipText + " " + Action.Shortcut;   
+                    ts.SharedProps.ToolTipText = ts.SharedProps.ToolTipText + " " + Action.Shortcut;   
                 }                
             }
         }
