@@ -23,17 +23,21 @@ namespace PerpetuumSoft.Reporting.Export
         /// <summary>True to leave the pictures out and export the texts alone.</summary>
         public bool TextObjectOnly { get; set; }
 
-        /// <summary>The chosen pages in document order; numbers that the document lacks are skipped.</summary>
+        /// <summary>
+        /// The chosen pages in document order, without their pictures when TextObjectOnly; numbers
+        /// that the document lacks are skipped.
+        /// </summary>
         protected IEnumerable<object[]> SelectPages(Document document)
         {
-            if (string.IsNullOrWhiteSpace(this.PagesRange))
+            IEnumerable<object[]> pages = document.Pages;
+            if (!string.IsNullOrWhiteSpace(this.PagesRange))
             {
-                return document.Pages;
+                var ranges = this.PagesRange.Split(',').Select(part => part.Split('-'))
+                    .Select(ends => new { First = int.Parse(ends[0]), Last = int.Parse(ends[ends.Length - 1]) })
+                    .ToList();
+                pages = pages.Where((page, index) => ranges.Any(range => range.First <= index + 1 && index + 1 <= range.Last));
             }
-            var ranges = this.PagesRange.Split(',').Select(part => part.Split('-'))
-                .Select(ends => new { First = int.Parse(ends[0]), Last = int.Parse(ends[ends.Length - 1]) })
-                .ToList();
-            return document.Pages.Where((page, index) => ranges.Any(range => range.First <= index + 1 && index + 1 <= range.Last));
+            return this.TextObjectOnly ? pages.Select(page => page.Where(item => !(item is Image)).ToArray()) : pages;
         }
     }
 }
@@ -79,7 +83,7 @@ namespace PerpetuumSoft.Reporting.Export.Html
                     {
                         Line("<p>" + WebUtility.HtmlEncode(item.ToString()) + "</p>");
                     }
-                    else if (!this.TextObjectOnly)
+                    else
                     {
                         string name = Path.GetFileNameWithoutExtension(fileName) + "_" + ++pictures + "." + this.ImagesFormat.ToString().ToLowerInvariant();
                         picture.Save(Path.Combine(Path.GetDirectoryName(fileName), name), imageFormat);
@@ -103,7 +107,7 @@ namespace PerpetuumSoft.Reporting.Export.Pdf
             GlobalFontSettings.FontResolver = new DejaVuFontResolver();
         }
 
-        /// <summary>Writes one PDF page for each chosen page, with its texts and, unless TextObjectOnly, its pictures.</summary>
+        /// <summary>Writes one PDF page for each chosen page, with its texts and pictures.</summary>
         public void Export(Document document, string fileName, bool showDialog)
         {
             var pdf = new PdfDocument();
@@ -122,7 +126,7 @@ namespace PerpetuumSoft.Reporting.Export.Pdf
                             graphics.DrawString(item.ToString(), font, XBrushes.Black, 40, top + 12);
                             top += 20;
                         }
-                        else if (!this.TextObjectOnly)
+                        else
                         {
                             var stream = new MemoryStream();
                             picture.Save(stream, ImageFormat.Png);
